@@ -111,7 +111,7 @@ namespace Shared
             if (nRet == 1)
                 return 1;
             rsError = sErrors == null ? string.Empty : string.Join(",", sErrors);
-            ErrorLog(rsError, rsError, string.Join(";", sSQL), sMethod, "Tools");
+            ErrorLog("Status " + nRet, rsError, string.Join(";", sSQL), sMethod, "Tools");
             return -1;
         }
         #endregion
