@@ -49,16 +49,16 @@ namespace Shared
         public int GetData(bool bNative, string[] sSQL, ref DataSet roDs, ref string rsError)
         {
             string[] sErrors = null;
+            int nRet;
             try
             {
-                return Result(Service().GetData(ref sToken, bNative, sSQL, ref roDs, ref sErrors), sErrors, sSQL, ref rsError, "GetData");
+                nRet = Service().GetData(ref sToken, bNative, sSQL, ref roDs, ref sErrors);
             }
             catch (Exception ex)
             {
-                rsError = ex.Message;
-                ErrorLog(ex.ToString(), ex.Message, string.Join(";", sSQL), "GetData", "Tools");
-                return -1;
+                return Failed(ex.Message, ex.ToString(), sSQL, ref rsError, "GetData");
             }
+            return nRet == 1 ? 1 : Failed(sErrors == null ? string.Empty : string.Join(",", sErrors), "Status " + nRet, sSQL, ref rsError, "GetData");
         }
 
         /// <summary>
@@ -67,16 +67,16 @@ namespace Shared
         public int ExecuteSQL(bool bNative, string[] sSQL, ref string[] rsHeader, ref string rsError)
         {
             string[] sErrors = null;
+            int nRet;
             try
             {
-                return Result(Service().ExecuteSQL(ref sToken, bNative, sSQL, ref rsHeader, ref sErrors), sErrors, sSQL, ref rsError, "ExecuteSQL");
+                nRet = Service().ExecuteSQL(ref sToken, bNative, sSQL, ref rsHeader, ref sErrors);
             }
             catch (Exception ex)
             {
-                rsError = ex.Message;
-                ErrorLog(ex.ToString(), ex.Message, string.Join(";", sSQL), "ExecuteSQL", "Tools");
-                return -1;
+                return Failed(ex.Message, ex.ToString(), sSQL, ref rsError, "ExecuteSQL");
             }
+            return nRet == 1 ? 1 : Failed(sErrors == null ? string.Empty : string.Join(",", sErrors), "Status " + nRet, sSQL, ref rsError, "ExecuteSQL");
         }
 
         /// <summary>
@@ -106,12 +106,10 @@ namespace Shared
             return oService;
         }
 
-        private int Result(int nRet, string[] sErrors, string[] sSQL, ref string rsError, string sMethod)
+        private int Failed(string sMessage, string sDetail, string[] sSQL, ref string rsError, string sMethod)
         {
-            if (nRet == 1)
-                return 1;
-            rsError = sErrors == null ? string.Empty : string.Join(",", sErrors);
-            ErrorLog("Status " + nRet, rsError, string.Join(";", sSQL), sMethod, "Tools");
+            rsError = sMessage;
+            ErrorLog(sDetail, sMessage, string.Join(";", sSQL), sMethod, "Tools");
             return -1;
         }
         #endregion
