@@ -21,13 +21,13 @@ namespace MessageConversion
         #region Public Methods
         /// <summary>
         /// Loads the configuration only when roTools is null; a roTools passed in already set
-        /// leaves nRet at -1, so this method throws and returns -1.
+        /// is used as it is, and gets a new token.
         /// </summary>
         public int StartConnection(ref Tools roTools)
         {
             try
             {
-                int nRet = -1;
+                int nRet = 1;
                 //Get the configuration details
                 if (roTools == null)
                 {
@@ -55,8 +55,8 @@ namespace MessageConversion
             catch (Exception ex)
             {
 
-                // Any failure, including a config that cannot be read, is reported only as -1; the
-                // caller does not check this value.
+                // Any failure, including a config that cannot be read or a token that cannot be
+                // made, is reported only as -1; the caller does not check this value.
                 return -1;
             }
         }
@@ -258,8 +258,8 @@ namespace MessageConversion
         #region Private Methods
 
         /// <summary>
-        /// Returns an empty string on any failure, including an empty argument, because the
-        /// exceptions thrown here are caught below.
+        /// Throws on any failure, including an empty argument, so that StartConnection
+        /// returns -1.
         /// </summary>
         private string GenerateToken(string sServerID, string sLoginId, string sLoginName, string sWorkStationId)
         {
@@ -298,7 +298,7 @@ namespace MessageConversion
             }
             catch (Exception exc)
             {
-
+                throw;
             }
 
             finally

@@ -160,7 +160,12 @@ namespace MessageConversion
                 }
                 catch
                 { }
+                try
+                {
                     System.IO.File.AppendAllText(logLocation, "loop startes: " + DateTime.Now.ToString() + System.Environment.NewLine);
+                }
+                catch
+                { }
                 // The count is taken once before the loop and consumed in batches of at most 1000;
                 // for example 2500 pending rows gives passes of 1000, 1000 and 500.
                 while (cnt > 0)
@@ -245,6 +250,7 @@ namespace MessageConversion
                                         {
                                             strarr = string.Join(",", outRes.ToList());
                                         }
+                                        WriteErrorlog("ManageFile Failed. " + strarr);
 
                                         // A failed ManageFile ends only the current batch's for
                                         // loop; the while loop still runs the remaining batches,
@@ -271,7 +277,12 @@ namespace MessageConversion
                     }
                 }
 
-                System.IO.File.AppendAllText(logLocation, "loop end:" + DateTime.Now.ToString() + System.Environment.NewLine);
+                try
+                {
+                    System.IO.File.AppendAllText(logLocation, "loop end:" + DateTime.Now.ToString() + System.Environment.NewLine);
+                }
+                catch
+                { }
 
                 sSQL = new string[1];
                 // This script merges short messages (length under 200) whose identical content and

@@ -27,6 +27,13 @@ namespace MessageConversion.Tests
             DateTime dtMade;
             Assert.True(DateTime.TryParseExact(sToken.Substring(0, 19), "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtMade));
             Assert.True(sToken.TrimEnd('\0').Length > 19);
+
+            // Settings already loaded are kept, and a new token is made for them.
+            Tools oLoaded = oTools;
+            oTools.sToken = string.Empty;
+            Assert.Equal(1, new ConfigConnection().StartConnection(ref oTools));
+            Assert.Same(oLoaded, oTools);
+            Assert.NotEqual(string.Empty, oTools.sToken);
         }
 
         [Fact]

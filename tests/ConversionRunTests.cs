@@ -93,6 +93,19 @@ namespace MessageConversion.Tests
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FILE_MST"));
         }
 
+        [Fact]
+        public void Run_ConvertsWhenTheRunLogCannotBeWritten()
+        {
+            // A folder where the day's log file should be makes every log write fail.
+            Directory.CreateDirectory(Path.Combine(sBaseDir, "CrtMsgFilesToolLogNew", "Log_" + DateTime.Now.ToString("dd-MM-yyyy") + ".txt"));
+            long nMessage = AddMessage(new string('w', 150), 150);
+
+            RunProgram();
+
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM MESSAGE_CONTENT_MASTER WHERE MESSAGE_CONTENT_ID = @p0 AND MESSAGE_FILE_ID IS NOT NULL AND MESSAGE_CONTENT IS NULL", nMessage));
+            Assert.Contains("Tools.ExecuteSQL", ErrorLogText());
+        }
+
         static void RunProgram()
         {
             typeof(ConfigConnection).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
