@@ -9,12 +9,10 @@ namespace MessageConversion.Nucleus_Document {
     public partial class Document : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/Get the file origin properties", RequestElementName="Get the file origin properties", RequestNamespace="http://www.docservice.example/", ResponseElementName="Get the file origin propertiesResponse", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get the file origin propertiesResult")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/GetFileOriginDetails", RequestNamespace="http://www.docservice.example/", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetFileOriginDetails(ref string sToken, int iFileID, ref System.Data.DataSet roDsFileOriginDetails, ref string[] rsError) {
-            // Invoke finds the web method by this C# method name, not by the wire element name in
-            // the attribute above. Renaming the method without also changing this string breaks
-            // the call at runtime.
+            // Invoke finds the web method by this C# method name. Renaming the method without also
+            // changing this string breaks the call at runtime.
             object[] results = this.Invoke("GetFileOriginDetails", new object[] {
                         sToken,
                         iFileID,
@@ -178,8 +176,7 @@ namespace MessageConversion.Nucleus_Document {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/Get Revision info details", RequestElementName="Get Revision info details", RequestNamespace="http://www.docservice.example/", ResponseElementName="Get Revision info detailsResponse", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Get Revision info detailsResult")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/GetRevisionInfo", RequestNamespace="http://www.docservice.example/", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetRevisionInfo(ref string sToken, Objects ObjectType, int iObjectId, PropertyType eDocumentPropertyType, int iDocumentPropertyId, int iOrderId, bool bConsiderCurrentDocumentProperty, bool bConsiderCurrentOrder, ref System.Data.DataSet oDsRefRevisionDetails, ref string[] rsError) {
             // Only sToken, oDsRefRevisionDetails and rsError are ref. The seven by-value arguments
             // between them get no slot in the results array.
@@ -389,8 +386,7 @@ namespace MessageConversion.Nucleus_Document {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/Initialize the Nucleus service", RequestElementName="Initialize the Nucleus service", RequestNamespace="http://www.docservice.example/", ResponseElementName="Initialize the Nucleus serviceResponse", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("Initialize the Nucleus serviceResult")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.docservice.example/InitializeService", RequestNamespace="http://www.docservice.example/", ResponseNamespace="http://www.docservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int InitializeService(string sToken, ref string[] rsError) {
             // sToken is passed by value here, so the service returns no token and the ref slots
             // shift.
