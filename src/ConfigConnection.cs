@@ -175,7 +175,7 @@ namespace MessageConversion
 
                 roTools.ServerURL = sURL;
 
-                roTools.Initilise();
+                roTools.Initialise();
 
 
                 if (sURL.Trim().Equals(""))
@@ -196,15 +196,15 @@ namespace MessageConversion
                 roTools.ProxyPassword = sProxyPassword;
                 try
                 {
-                    int _CurSierverId = -1;
+                    int _CurServerId = -1;
 
                     string tempCurrentSID = "-1";
                     // LOCAL_SERVER is optional; when it is absent, or not a valid number,
                     // LocalServerID is -1.
                     if (Manager.ReadData("OPTIONS", "LOCAL_SERVER", ref tempCurrentSID, sPath, ref sErrMsg) == 1)
-                        _CurSierverId = Convert.ToInt32(tempCurrentSID);
+                        _CurServerId = Convert.ToInt32(tempCurrentSID);
 
-                    roTools.LocalServerID = _CurSierverId;
+                    roTools.LocalServerID = _CurServerId;
                 }
                 catch
                 {

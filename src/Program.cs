@@ -14,8 +14,8 @@ namespace MessageConversion
     {
         static void Main(string[] args)
         {
-            Program NSM = new Program();
-            NSM.StartCreateMessageFilesNew();           
+            Program oProgram = new Program();
+            oProgram.StartCreateMessageFilesNew();           
         }
 
         #region Class Variables
@@ -115,21 +115,21 @@ namespace MessageConversion
                         WriteErrorlog("CreateDirectory Failed. " + strarr);
                         return -1;
                     }
-                    int _CurSierverId = -1;
-                    int.TryParse(dsStatus.Tables[0].Rows[0]["SERVER_ID"].ToString(), out _CurSierverId);
+                    int _CurServerId = -1;
+                    int.TryParse(dsStatus.Tables[0].Rows[0]["SERVER_ID"].ToString(), out _CurServerId);
 
                     // A server ID of 0, or one that does not parse, is treated as server 1.
-                    if (_CurSierverId == 0)
-                        _CurSierverId = 1;
+                    if (_CurServerId == 0)
+                        _CurServerId = 1;
 
                 }
 
-                DataSet dsMaxMessageContentId= new DataSet();
+                DataSet dsMessageCount= new DataSet();
                 sSQL = new string[1];
                 sSQL[0] = "*,SELECT  count(1) CNT FROM MESSAGE_CONTENT_MASTER WHERE isnull(MESSAGE_FILE_ID,-1)=-1 AND MESSAGE_LENGTH > 100";
-                nRet = oTools.GetData(oTools.Native, sSQL, ref dsMaxMessageContentId, ref sOut);
+                nRet = oTools.GetData(oTools.Native, sSQL, ref dsMessageCount, ref sOut);
 
-                if (dsMaxMessageContentId == null || dsMaxMessageContentId != null && dsMaxMessageContentId.Tables.Count == 0)
+                if (dsMessageCount == null || dsMessageCount != null && dsMessageCount.Tables.Count == 0)
                 {
                     WriteErrorlog("failed to get Message Content details");
                     return nRet;
@@ -137,15 +137,15 @@ namespace MessageConversion
 
                 // A count of zero means there is nothing to convert, so the run ends before the
                 // duplicate merge script below is reached.
-                if (dsMaxMessageContentId.Tables[0].Rows.Count == 0
-                        || (dsMaxMessageContentId.Tables[0].Rows.Count > 0
-                        && dsMaxMessageContentId.Tables[0].Rows[0]["CNT"].ToString() == "0"))
+                if (dsMessageCount.Tables[0].Rows.Count == 0
+                        || (dsMessageCount.Tables[0].Rows.Count > 0
+                        && dsMessageCount.Tables[0].Rows[0]["CNT"].ToString() == "0"))
                 {
 
                     return nRet;
                 }
                 int loopvalue = 0;
-                int.TryParse(dsMaxMessageContentId.Tables[0].Rows[0]["CNT"].ToString(), out cnt);
+                int.TryParse(dsMessageCount.Tables[0].Rows[0]["CNT"].ToString(), out cnt);
                 
                 tempPath = oNucleusFileManager.GetTempFilePath(ref oTools.sToken,ref outRes);
                 string sMsgFolderPath = System.IO.Path.Combine(tempPath, @"CreateMsgFilesNew");
@@ -239,8 +239,8 @@ namespace MessageConversion
                                     {
                                         // Add some text to file
 
-                                        Byte[] title = new UTF8Encoding(true).GetBytes(dsMsg.Tables[0].Rows[0]["MESSAGE_CONTENT"].ToString());
-                                        fs.Write(title, 0, title.Length);
+                                        Byte[] content = new UTF8Encoding(true).GetBytes(dsMsg.Tables[0].Rows[0]["MESSAGE_CONTENT"].ToString());
+                                        fs.Write(content, 0, content.Length);
                                     }
 
                                     if (oNucleusDocument.ManageFile(ref oTools.sToken, ref iFileReturn, strMsgFileName, sMsgFilePath, sMsgFilePath, 60, 0, "html", 27, sMsgFilePath, ref outRes) != 1)

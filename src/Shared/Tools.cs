@@ -36,7 +36,7 @@ namespace Shared
         /// <summary>
         /// Creates the client for the service page that ServerURL names.
         /// </summary>
-        public void Initilise()
+        public void Initialise()
         {
             oService = new ENTService();
             oService.Url = ServerURL;
