@@ -52,7 +52,7 @@ namespace MessageConversion
                 }
                 return 1;
             }
-            catch (Exception ex)
+            catch
             {
 
                 // Any failure, including a config that cannot be read or a token that cannot be
@@ -80,13 +80,10 @@ namespace MessageConversion
             string sProxyURL = "";
             string sProxyUserName = "";
             string sProxyPassword = "";
-            string sApplicationConfigPath = "";
             string sExeFileDir = "";
             string sAppConfigRelPath = "";
 
-            DataSet dsConnections = new DataSet();
             Tools oTools = new Tools();
-            string[] sHeader = new string[2];
             try
             {
                 roTools = new Tools();
@@ -98,7 +95,6 @@ namespace MessageConversion
                 // segment; a path shorter than six characters throws here.
                 sAppConfigRelPath = sExeFileDir.Remove(sExeFileDir.Length - 6, 6);
                 roTools.ApplicationPath = sExeFileDir;
-                sApplicationConfigPath = roTools.ApplicationPath + "\\LastOpend.xml";
 
                 //Get the File Name where configuration details are saved
                 sPath = roTools.ApplicationPath;
@@ -218,7 +214,7 @@ namespace MessageConversion
                 try { oTools.ErrorLog(ex.ToString(), ex.Message, "", "OpenConfig", "cUpdatePercentage"); }
                 catch { }
 
-                rsErr = ex.Message.ToString();
+                rsErr = ex.Message;
                 return -1;
             }
 
@@ -243,7 +239,7 @@ namespace MessageConversion
                 strIPAddress = addr[0].ToString();
             }
 
-            catch (Exception exc)
+            catch
             {
             }
 
@@ -296,7 +292,7 @@ namespace MessageConversion
                     throw new Exception("Failed to generate token.");
                 }
             }
-            catch (Exception exc)
+            catch
             {
                 throw;
             }

@@ -31,14 +31,8 @@ namespace MessageConversion
 
             ConfigConnection oconfigconn = new ConfigConnection();
             string sOut = string.Empty;
-            string strErr = string.Empty;
             #region Variable Declaration
             
-            DataSet oDataSetTasks = null;
-            string curServerID = string.Empty;
-            string macIP = string.Empty;
-            DataRow oDataRow = null;
-
             string[] outRes = null;
 
             string logLocation = string.Empty;
@@ -46,13 +40,9 @@ namespace MessageConversion
             string[] sHeader = null;
 
 
-            DataSet dsMaxMsgContId = new DataSet(); 
             string sMsgFilePath = string.Empty;
 
-            DataSet dsMsgMaster = new DataSet();
-
             #endregion
-            DataSet s = new DataSet();
             int cnt = 0;
 
             try
@@ -201,7 +191,6 @@ namespace MessageConversion
                     {
                         string strMsgFileName = string.Empty;
 
-                        DataRow dr = null;
                         int iMsgContentId = -1;
                         int iFileReturn = -1;
                         int nDocumentType = 3;
@@ -360,11 +349,6 @@ namespace MessageConversion
             {
                 WriteErrorlog(ex.ToString());
             }
-
-            finally
-            {
-                oDataSetTasks = null;
-            }
             return nRet;
         }
 
@@ -388,7 +372,7 @@ namespace MessageConversion
                 System.IO.File.AppendAllText(System.IO.Path.Combine(_StrPath, DateTime.Now.ToString("MM-dd-yyyy") + "_ErrorLog.txt"), "\r\n" + System.DateTime.Now.ToString("dd-MMM-yyyy HH:mm:ss") + "  \t" + msg);
             }
 
-            catch (Exception e1)
+            catch
             {
             }
         }
